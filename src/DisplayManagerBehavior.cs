@@ -229,8 +229,9 @@ public class DisplayManagerBehavior:MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Text format: each keypress reveals one character, '&lt;' removes one, and '~' must be last
-	/// and waits for Return or Send; text without '~' never leaves the loop.
+	/// Text format: each keypress reveals one character, '&lt;' removes one, a bracketed digit such
+	/// as "[2]" is passed over without a keypress, and '~' must be last and waits for Return or
+	/// Send; a text without '~' ends, typed and unsent, when its last character is typed.
 	/// </summary>
 	public IEnumerator WriteText (string text, bool showInstructions = false)
 	{
@@ -248,7 +249,7 @@ public class DisplayManagerBehavior:MonoBehaviour
 		float holdKeyInitialWait = 1.2f;
 		float holdKeyAfterWait = 0.10f;
 		
-		int index = 0;
+		int index = SkipMarkers(text, 0);
 
 		bool isWriting = true;
 		
@@ -303,7 +304,7 @@ public class DisplayManagerBehavior:MonoBehaviour
 						tempText = tempText.RemoveLast();
 						textWriter.ContentText = tempText;
 						SoundManagerBehavior.Instance.PlayKeystroke();
-						index ++;
+						index = SkipMarkers(text, index + 1);
 						instructionsTime = 0.0f;
 						if (isShowingInstructions)
 						{
@@ -327,7 +328,7 @@ public class DisplayManagerBehavior:MonoBehaviour
 						tempText += s;
 						textWriter.ContentText = tempText;
 						SoundManagerBehavior.Instance.PlayKeystroke();
-						index ++;
+						index = SkipMarkers(text, index + 1);
 						instructionsTime = 0.0f;
 						if (isShowingInstructions)
 						{
@@ -342,6 +343,12 @@ public class DisplayManagerBehavior:MonoBehaviour
 								textWriter.CanTapToType = false;
 							}
 						}
+					}
+					
+					if (index == text.Length)
+					{
+						textWriter.CanTapToType = false;
+						isWriting = false;
 					}
 				}
 			}
@@ -396,6 +403,18 @@ public class DisplayManagerBehavior:MonoBehaviour
 			
 			yield return null;
 		}
+	}
+	
+	/// <summary>
+	/// Passes over bracketed digits such as "[2]", which WriteText does not type.
+	/// </summary>
+	static int SkipMarkers(string text, int index)
+	{
+		while (index + 2 < text.Length && text[index] == '[' && char.IsDigit(text[index + 1]) && text[index + 2] == ']')
+		{
+			index += 3;
+		}
+		return index;
 	}
 	
 	IEnumerator ShowInstructions()

@@ -1,6 +1,11 @@
 using UnityEngine;
 
 public class ScriptLoaderBehavior : MonoBehaviour {
+	public void Start(){
+		// The game scene opens on the saved chapter.
+		LoadChapter (ChatValues.GetCurrentLevel ());
+	}
+
 	/// <summary>
 	/// chapterIndex is zero-based, so 0 loads Chapter1ScriptBehavior. An index outside 0–4 adds no
 	/// script and shows no screen, but settings setup and the buddy list still run.

@@ -46,14 +46,13 @@ public class SoundManagerBehavior : MonoBehaviour {
 	
 	public void PlayKeystroke()
 	{
-		// Picks a key sound but avoids repeating the previous one, e.g. with 4 clips a repeat of 2
-		// becomes 3 % 3 = 0.
+		// Picks a key sound but avoids repeating the previous one, e.g. with 4 clips a repeat of 3
+		// becomes 4 % 4 = 0.
 		int rand = UnityEngine.Random.Range(0, keyStrokes.Length);
 		if (rand == lastKeystroke)
 		{
-			// With a repeat of the last index the wrap uses Length - 1, so that index maps back to
-			// 0; needs at least two clips.
-			rand = (rand + 1) % (keyStrokes.Length - 1);
+			// A repeat takes the next clip, wrapping over all of them; needs at least two clips.
+			rand = (rand + 1) % keyStrokes.Length;
 		}
 		lastKeystroke = rand;
 		keySource.clip = keyStrokes[rand];
@@ -72,7 +71,7 @@ public class SoundManagerBehavior : MonoBehaviour {
 		clickSource.Play();
 	}
 	
-	public void PlaySignIn(bool isBackground)
+	public void PlaySignIn(bool isBackground = false)
 	{
 		// Background sign-ins go to the list source so they don't cut off a clip playing on the
 		// chat source.
@@ -88,7 +87,7 @@ public class SoundManagerBehavior : MonoBehaviour {
 		}
 	}
 	
-	public void PlaySignOut(bool isBackground)
+	public void PlaySignOut(bool isBackground = false)
 	{
 		if (isBackground)
 		{

@@ -60,8 +60,8 @@ public class TestScriptBehavior:BaseScriptBehavior
 		yield return StartCoroutine(dmb.SendChatMessage("actually, i g2g", ChatMessageType.OtherMessage));
 		yield return new WaitForSeconds(1);
 		yield return StartCoroutine(dmb.DeleteAllText());
-		// Each '<' removes one character, so the eight here erase "okay" and the space typed after
-		// "oh, " before "see you later!" is typed.
+		// Each '<' removes one character, so the eight here erase all of "oh, okay" before "see you
+		// later!" is typed.
 		yield return StartCoroutine(dmb.WriteText("[6]oh, [2]okay[4]<<<<<<<<[2]see you later![2]~"));
 		yield return StartCoroutine(dmb.SendChatMessage(ChatValues.SignOutText, ChatMessageType.OtherSignOut, 1.0f));
 	}

@@ -46,6 +46,11 @@ public class TextFieldBehavior:MonoBehaviour
 	
 	public void DidTapBackground()
 	{
+		// A tap counts as a keypress while a reply is being typed.
+		if (CanTapToType)
+		{
+			DisplayManagerBehavior.Instance.DidTapWindow = true;
+		}
 	}
 
 	public void ShowDisplay ()

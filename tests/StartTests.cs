@@ -1,0 +1,16 @@
+using System.IO;
+using Xunit;
+
+public class StartTests : SceneTest
+{
+	[Fact]
+	public void SampleInputPlaysChapterOneBackToTheMenu()
+	{
+		Load(LoadingScreenBehavior.MenuSceneName);
+		Run(File.ReadAllLines("chapter1.txt"));
+		Assert.Equal(LoadingScreenBehavior.MenuSceneName, UnityEngine.Engine.loadedLevel);
+		Assert.Equal(1, ChatValues.GetCurrentLevel());
+		Assert.Contains("[Menu]", output.ToString());
+		Assert.Contains("samwise:[-] [000000]hey, whats up?", output.ToString());
+	}
+}
