@@ -14,11 +14,6 @@ public class UIWidget : MonoBehaviour
 		get { return color.a; }
 		set { color.a = value; }
 	}
-
-	public bool isVisible
-	{
-		get { return NGUITools.IsShown(gameObject); }
-	}
 }
 
 public class UILabel : UIWidget

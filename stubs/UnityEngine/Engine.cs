@@ -37,7 +37,7 @@ namespace UnityEngine
 			frameCount = 0;
 			Time.time = 0;
 			loadedLevel = null;
-			Input.keysHeld.Clear();
+			Input.keysDown.Clear();
 		}
 
 		public static void RegisterScene(string sceneName, Action build)
@@ -170,14 +170,6 @@ namespace UnityEngine
 		{
 			Input.keysDown.Add(key);
 			events.Add(new Event { keyCode = key, character = character });
-		}
-
-		public static void HoldKey(KeyCode key, bool held)
-		{
-			if (held)
-				Input.keysHeld.Add(key);
-			else
-				Input.keysHeld.Remove(key);
 		}
 
 		/// <summary>

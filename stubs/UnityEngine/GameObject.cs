@@ -112,11 +112,6 @@ namespace UnityEngine
 
 		public Component AddComponent(Type type)
 		{
-			foreach (RequireComponent required in type.GetCustomAttributes(typeof(RequireComponent), true))
-			{
-				if (GetComponent(required.type) == null)
-					AddComponent(required.type);
-			}
 			Component c = (Component)Activator.CreateInstance(type);
 			c.gameObject = this;
 			components.Add(c);

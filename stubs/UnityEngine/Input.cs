@@ -7,13 +7,15 @@ namespace UnityEngine
 	public static class Input
 	{
 		internal static readonly HashSet<KeyCode> keysDown = new HashSet<KeyCode>();
-		internal static readonly HashSet<KeyCode> keysHeld = new HashSet<KeyCode>();
 		internal static bool mouseDown;
 		internal static bool mouseUp;
 
+		/// <summary>
+		/// The host holds a key for the one frame that it presses it.
+		/// </summary>
 		public static bool GetKey(KeyCode key)
 		{
-			return keysDown.Contains(key) || keysHeld.Contains(key);
+			return keysDown.Contains(key);
 		}
 
 		public static bool GetKeyDown(KeyCode key)
@@ -21,12 +23,9 @@ namespace UnityEngine
 			return keysDown.Contains(key);
 		}
 
-		/// <summary>
-		/// A key or the mouse is down this frame or held.
-		/// </summary>
 		public static bool anyKey
 		{
-			get { return keysDown.Count > 0 || keysHeld.Count > 0 || mouseDown; }
+			get { return anyKeyDown; }
 		}
 
 		/// <summary>
@@ -59,8 +58,7 @@ namespace UnityEngine
 
 	public enum EventType
 	{
-		KeyDown,
-		KeyUp
+		KeyDown
 	}
 
 	public class Event
@@ -70,11 +68,6 @@ namespace UnityEngine
 		public EventType rawType = EventType.KeyDown;
 		public KeyCode keyCode;
 		public char character;
-
-		public EventType type
-		{
-			get { return rawType; }
-		}
 	}
 
 	public enum KeyCode

@@ -114,17 +114,11 @@ namespace UnityEngine
 		}
 	}
 
-	/// <summary>
-	/// AddComponent adds the required component first when the object lacks it.
-	/// </summary>
 	[AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
 	public sealed class RequireComponent : Attribute
 	{
-		public readonly Type type;
-
 		public RequireComponent(Type type)
 		{
-			this.type = type;
 		}
 	}
 

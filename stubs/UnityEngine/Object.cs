@@ -92,12 +92,6 @@ namespace UnityEngine
 	{
 		public GameObject gameObject { get; internal set; }
 
-		public override string name
-		{
-			get { return gameObject.name; }
-			set { gameObject.name = value; }
-		}
-
 		public string tag
 		{
 			get { return gameObject.tag; }
@@ -107,11 +101,6 @@ namespace UnityEngine
 		public T GetComponent<T>() where T : Component
 		{
 			return gameObject.GetComponent<T>();
-		}
-
-		public T GetComponentInChildren<T>() where T : Component
-		{
-			return gameObject.GetComponentInChildren<T>();
 		}
 
 		internal virtual Component CloneFor(GameObject owner)
