@@ -81,7 +81,6 @@ public static class Scenes
 			if (field.FieldType == typeof(AudioClip))
 				field.SetValue(sound, Clip(field.Name));
 		}
-		sound.loopSource.clip = sound.pcLoop;
 	}
 
 	static AudioClip Clip(string name)

@@ -16,7 +16,7 @@ public class SettingsBehavior : MonoBehaviour
 	
 	private static int SecretSlot = 12;
 	
-	private BuddyIconType[] icons = new BuddyIconType[13];
+	private BuddyIconType[] icons = new BuddyIconType[SecretSlot + 1];
 	private BuddyIconType pickedIcon;
 	
 	public static SettingsBehavior Instance

@@ -7,7 +7,8 @@ public class ChapterTests : SceneTest
 	[Fact]
 	public void ChapterOnePlaysFromSignInToTheMenu()
 	{
-		PlayChapter1ToChat();
+		Load(LoadingScreenBehavior.GameSceneName);
+		Run("click NameInput", "type Sam", "click ScreennameInput", "type samwise", "click SignInButton", "click Done", "wait 2.1");
 		Assert.IsType<Chapter1ScriptBehavior>(BaseScriptBehavior.Instance);
 		Run("wait 1.6");
 		Assert.Equal("[0000F2]emerly35:[-] [000000]hey you[-]", Messages().Last());

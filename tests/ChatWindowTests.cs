@@ -143,7 +143,7 @@ public class ChatValuesTests
 
 		for (int i = 0; i < 200; i++)
 			Assert.Equal(1, ChatValues.RandomInt(0, 2, 0));
-		Assert.InRange(ChatValues.RandomInt(3, 4), 3, 3);
+		Assert.Equal(3, ChatValues.RandomInt(3, 4));
 
 		Assert.Equal("2004", ChatValues.GetYearForChapterIndex(2));
 		Assert.Equal("ERROR", ChatValues.GetYearForChapterIndex(5));

@@ -58,13 +58,4 @@ public abstract class SceneTest : IDisposable
 	{
 		return Engine.Find("Messages").children.Select(m => m.GetComponentInChildren<UILabel>().text).ToArray();
 	}
-
-	/// <summary>
-	/// Signs in on chapter 1's game scene and picks the first icon.
-	/// </summary>
-	protected void PlayChapter1ToChat()
-	{
-		Load(LoadingScreenBehavior.GameSceneName);
-		Run("click NameInput", "type Sam", "click ScreennameInput", "type samwise", "click SignInButton", "click Done", "wait 2.1");
-	}
 }
