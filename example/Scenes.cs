@@ -97,10 +97,12 @@ public static class Scenes
 		UIPanel replayPanel = Window("ReplayAlert");
 		AlertReplayChapterBehavior replay = replayPanel.gameObject.AddComponent<AlertReplayChapterBehavior>();
 		replay.windowPanel = replayPanel;
+		MenuBehavior menuScript = menu.gameObject.AddComponent<MenuBehavior>();
+		menuScript.chapterButtons = new UIButton[5];
 		for (int i = 0; i < 5; i++)
 		{
 			int level = i;
-			Button(menu.gameObject, "Chapter" + (i + 1), ChatValues.GetYearForChapterIndex(i) + " " + ChatValues.GetInfoForChapterIndex(i).Replace('\n', ' '), () => replay.DidPressOldLevel(level));
+			menuScript.chapterButtons[i] = Button(menu.gameObject, "Chapter" + (i + 1), ChatValues.GetYearForChapterIndex(i) + " " + ChatValues.GetInfoForChapterIndex(i).Replace('\n', ' '), () => menuScript.DidPressLevel(level));
 		}
 		Label(replayPanel.gameObject, "ReplayText", "replay this chapter?");
 		Button(replayPanel.gameObject, "ReplayCancel", "cancel", replay.DidPressCancel);

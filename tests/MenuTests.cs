@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -22,11 +23,28 @@ public class MenuTests : SceneTest
 	}
 
 	[Fact]
-	public void ReplayingChapterThreeSavesItsLevelAndOpensItsGameScene()
+	public void AFreshGameOpensOnlyChapterOneAndWithNoAlert()
 	{
 		Load(LoadingScreenBehavior.MenuSceneName);
-		Run("click Chapter3", "click Chapter5", "click ReplayConfirm");
-		Assert.Equal(2, ChatValues.GetCurrentLevel());
+		Assert.Equal(new[] { true, false, false, false, false }, ChapterButtonsEnabled());
+		Run("click Chapter1");
+		Assert.Equal(LoadingScreenBehavior.GameSceneName, Engine.loadedLevel);
+		Run("wait 0.1");
+		Assert.IsType<Chapter1ScriptBehavior>(BaseScriptBehavior.Instance);
+		Assert.True(Shown("SignIn"));
+	}
+
+	[Fact]
+	public void TheSavedChapterOpensAtOnceAnEarlierOneAsksAndALaterOneWaits()
+	{
+		ChatValues.SetCurrentLevel(2);
+		Load(LoadingScreenBehavior.MenuSceneName);
+		Run("click Chapter4");
+		Assert.False(Shown("ReplayAlert"));
+		Assert.Equal(LoadingScreenBehavior.MenuSceneName, Engine.loadedLevel);
+		Run("click Chapter2");
+		Assert.True(Shown("ReplayAlert"));
+		Run("click ReplayCancel", "click Chapter3");
 		Assert.Equal(LoadingScreenBehavior.GameSceneName, Engine.loadedLevel);
 		Run("wait 0.1");
 		Assert.IsType<Chapter3ScriptBehavior>(BaseScriptBehavior.Instance);
@@ -34,6 +52,18 @@ public class MenuTests : SceneTest
 		Assert.False(Shown("SignIn"));
 		Assert.Equal("10:11 PM", Text("Clock"));
 		Assert.Equal("buddyicon_panda", Find<UISprite>("SettingsPlayerIcon").spriteName);
+	}
+
+	[Fact]
+	public void ReplayingAnEarlierChapterSavesItsLevelAndOpensItsGameScene()
+	{
+		ChatValues.SetCurrentLevel(4);
+		Load(LoadingScreenBehavior.MenuSceneName);
+		Run("click Chapter3", "click Chapter2", "click ReplayConfirm");
+		Assert.Equal(2, ChatValues.GetCurrentLevel());
+		Assert.Equal(LoadingScreenBehavior.GameSceneName, Engine.loadedLevel);
+		Run("wait 0.1");
+		Assert.IsType<Chapter3ScriptBehavior>(BaseScriptBehavior.Instance);
 	}
 
 	[Fact]
@@ -50,5 +80,12 @@ public class MenuTests : SceneTest
 		Assert.Equal(0, ChatValues.GetCurrentLevel());
 		Assert.Equal("Dave", ChatValues.GetPlayerName());
 		Assert.False(Shown("ResetAlert"));
+		Run("wait 0.02");
+		Assert.Equal(new[] { true, false, false, false, false }, ChapterButtonsEnabled());
+	}
+
+	static bool[] ChapterButtonsEnabled()
+	{
+		return Enumerable.Range(1, 5).Select(i => Find<UIButton>("Chapter" + i).isEnabled).ToArray();
 	}
 }
