@@ -80,7 +80,6 @@ public class MenuTests : SceneTest
 		Assert.Equal(0, ChatValues.GetCurrentLevel());
 		Assert.Equal("Dave", ChatValues.GetPlayerName());
 		Assert.False(Shown("ResetAlert"));
-		Run("wait 0.02");
 		Assert.Equal(new[] { true, false, false, false, false }, ChapterButtonsEnabled());
 	}
 

@@ -187,7 +187,8 @@ namespace UnityEngine
 
 		/// <summary>
 		/// Runs one frame: Start for new behaviours, the click of this frame, Update, coroutines,
-		/// LateUpdate, OnGUI for each key pressed, then a level load that was asked for.
+		/// LateUpdate, OnGUI for each key pressed, then a level load that was asked for and the
+		/// Start of its behaviours.
 		/// </summary>
 		public static void Step()
 		{
@@ -196,15 +197,7 @@ namespace UnityEngine
 			Time.time = (float)time;
 			Time.deltaTime = StepTime;
 
-			List<MonoBehaviour> unstarted;
-			while ((unstarted = Running().Where(mb => !mb.started).ToList()).Count > 0)
-			{
-				foreach (MonoBehaviour mb in unstarted)
-				{
-					mb.started = true;
-					Send(mb, "Start");
-				}
-			}
+			StartNew();
 			if (clicked != null)
 			{
 				GameObject target = clicked;
@@ -230,7 +223,24 @@ namespace UnityEngine
 			Input.mouseUp = false;
 
 			if (levelToLoad != null)
+			{
 				LoadScene(levelToLoad);
+				// The loaded scene is drawn only after its behaviours' Start.
+				StartNew();
+			}
+		}
+
+		static void StartNew()
+		{
+			List<MonoBehaviour> unstarted;
+			while ((unstarted = Running().Where(mb => !mb.started).ToList()).Count > 0)
+			{
+				foreach (MonoBehaviour mb in unstarted)
+				{
+					mb.started = true;
+					Send(mb, "Start");
+				}
+			}
 		}
 
 		public static void Wait(float seconds)
