@@ -96,7 +96,9 @@ public class DisplayManagerBehavior:MonoBehaviour
 	public void ShowStatusLabel(string status)
 	{
 		statusLabel.text = status;
-		StartCoroutine(ShowStatusRunner());
+		// Started by name so a new status stops the fade of the one before.
+		StopCoroutine("ShowStatusRunner");
+		StartCoroutine("ShowStatusRunner");
 	}
 	
 	IEnumerator ShowStatusRunner()
@@ -119,7 +121,8 @@ public class DisplayManagerBehavior:MonoBehaviour
 	
 	public void ShowRememberLabel()
 	{
-		StartCoroutine(ShowRememberRunner());	
+		StopCoroutine("ShowRememberRunner");
+		StartCoroutine("ShowRememberRunner");	
 	}
 
 	IEnumerator ShowRememberRunner()
