@@ -9,7 +9,7 @@ public class Chapter4ScriptBehavior:BaseScriptBehavior
 		AddOtherRow(ChatValues.Script4BuddyInfo);
 		AddFriendRow(ChatValues.BradUsername, ChatValues.Script4BradInfo, ChatValues.Script4BradAway);
 		AddFriendRow(ChatValues.TravisUsername, ChatValues.Script4TravisInfo, ChatValues.Script4TravisAway);
-		AddFriendRow(ChatValues.JulieUsername, ChatValues.Script4JulieInfo, ChatValues.Script4JuleAway);
+		AddFriendRow(ChatValues.JulieUsername, ChatValues.Script4JulieInfo, ChatValues.Script4JulieAway);
 		AddFriendRow(ChatValues.MikeUsername, ChatValues.Script4MikeInfo);
 		AddFriendRow(ChatValues.EmmaUsername, ChatValues.Script4EmmaInfo, ChatValues.Script4EmmaAway);
 	}

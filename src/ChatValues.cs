@@ -32,12 +32,7 @@ public static class ChatValues
 	private static string Chapter2ActivityKey = "Chapter2ActivityKey";
 	private static string Chapter2QuestionKey = "Chapter2QuestionKey";
 	private static string Chapter3EmilyVisitKey = "Chapter3EmilyVisitKey";
-	/// <summary>
-	/// The stored key string is "Chapter3EmmaDecisionKey", without the "s" that the field name has.
-	/// Saved data is found by the string, so the string must stay as it is even if the field is
-	/// renamed.
-	/// </summary>
-	private static string Chapter3EmmaDecisionsKey = "Chapter3EmmaDecisionKey";
+	private static string Chapter3EmmaDecisionKey = "Chapter3EmmaDecisionKey";
 	private static string Chapter3BoundariesKey = "Chapter3BoundariesKey";
 	private static string Chapter3WeekendKey = "Chapter3WeekendKey";
 	private static string Chapter3WillDrinkKey = "Chapter3WillDrinkKey";
@@ -661,7 +656,7 @@ public static class ChatValues
 	
 	public static string Script4BradAway = "every practice is band practice";
 	public static string Script4TravisAway = "everything is just fine.";
-	public static string Script4JuleAway = "hanging out with dave";
+	public static string Script4JulieAway = "hanging out with dave";
 	public static string Script4EmmaAway = "Seaglopur.";
 	
 	//FOR DAY 2 CHAPTER 2
@@ -925,12 +920,12 @@ public static class ChatValues
 	{
 		get
 		{
-			return PlayerPrefs.GetInt(Chapter3EmmaDecisionsKey, 0);
+			return PlayerPrefs.GetInt(Chapter3EmmaDecisionKey, 0);
 		}
 		
 		set
 		{
-			PlayerPrefs.SetInt(Chapter3EmmaDecisionsKey, value);
+			PlayerPrefs.SetInt(Chapter3EmmaDecisionKey, value);
 		}
 	}
 	
@@ -1854,11 +1849,11 @@ public static class ChatValues
 	}
 	
 	/// <summary>
-	/// This is a symmetric quadratic curve over 0..1, slow at both ends and fastest at 0.5, not
-	/// only at the end. Worked values: 0 gives 0, 0.25 gives 0.125, 0.5 gives 0.5, 0.75 gives 0.875
+	/// This is a symmetric quadratic curve over 0..1, slow at both ends and fastest at 0.5.
+	/// Worked values: 0 gives 0, 0.25 gives 0.125, 0.5 gives 0.5, 0.75 gives 0.875
 	/// and 1 gives 1. Inputs outside 0..1 are not clamped.
 	/// </summary>
-	public static float QuadEaseOut(float factor)
+	public static float QuadEaseInOut(float factor)
 	{
 	    // Doubling splits the 0..1 input into two halves, with each half mapped by its own
 	    // parabola.
