@@ -461,7 +461,7 @@ public class DisplayManagerBehavior:MonoBehaviour
 		
 		this.Hide();
 		
-		// Tab 1 appears to be the taskbar entry that restores this window.
+		// Tab 1 is the taskbar entry that restores this window.
 		TaskBarBehavior.Instance.SetTabEnabled(1, true);
 	}
 }

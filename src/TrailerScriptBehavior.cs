@@ -11,7 +11,7 @@ public class TrailerScriptBehavior:BaseScriptBehavior
 	{
 		// Sets the icons and restores the saved chat colours before the scripted playback begins.
 		DisplayManagerBehavior.Instance.SetBuddyIcons(BuddyIconType.Blink182, BuddyIconType.Koala);
-		StartCoroutine(TestScript());
+		StartCoroutine(TrailerScript());
 	}
 	
 	//Override
@@ -25,7 +25,7 @@ public class TrailerScriptBehavior:BaseScriptBehavior
 	{
 	}
 
-	IEnumerator TestScript()
+	IEnumerator TrailerScript()
 	{
 		// Nothing plays until Space is held, which gives a moment to get ready before the scene
 		// starts.
